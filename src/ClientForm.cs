@@ -393,13 +393,11 @@ namespace SideBySideIntegrationTestApplication
                     // Sale and void
                     if (radioButtonSaleAndVoid.Checked || radioButtonReversal.Checked || radioButtonForceReversal.Checked)
                     {
-                        // Because of how the condition is grouped, a sale entry matches without
-                        // comparing TransactionId. Return and force entries must also match the
-                        // selected ID.
-                        if (trans.TransType.Equals(SALE_TRANSACTION_TYPE) 
-                            || ((trans.TransType.Equals(RETURN_TRANSACTION_TYPE) ||
+                        // A sale, return or force entry must match the selected ID.
+                        if ((trans.TransType.Equals(SALE_TRANSACTION_TYPE) 
+                            || trans.TransType.Equals(RETURN_TRANSACTION_TYPE) ||
                             trans.TransType.Equals(FORCE_TRANSACTION_TYPE))
-                            && trans.TransactionId.Equals(transID)))
+                            && trans.TransactionId.Equals(transID))
                         {
                             performTrans(trans);
                             // Removing from transList inside the foreach is only tolerated because

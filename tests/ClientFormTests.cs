@@ -91,6 +91,19 @@ namespace SideBySideIntegrationTestApplication.Tests
             return Send("Amount", amount);
         }
 
+        /// <summary>
+        /// Picks a follow-up type, selects a row of the saved transactions, queues the answers
+        /// for its prompts and presses Send.
+        /// </summary>
+        string FollowUp(string type, int row, params string[] prompts)
+        {
+            Choose("Credit", type);
+            Find<ListView>("listViewTrans").Items[row].Selected = true;
+            foreach (string prompt in prompts)
+                answers.Enqueue(prompt);
+            return Send();
+        }
+
         static void Approved(string result)
         {
             Assert.Contains("Data Received: \r\nresponseCode=000&", result);
@@ -240,6 +253,90 @@ namespace SideBySideIntegrationTestApplication.Tests
             service.Stop();
             Assert.Equal("", Sale("1.00"));
             Assert.StartsWith("Error in sending data:", dialogs.Single());
+        }
+
+        [Fact]
+        public void VoidSendsTheSelectedOfTwoSales()
+        {
+            string first = Sale("1.00");
+            string second = Sale("2.00");
+            string result = FollowUp("SaleAndVoid", 1);
+            Assert.Contains("transactionType=2&", result);
+            Assert.Contains("&origGateWayRef=" + Reply(second, "gatewayReferenceNumber") + "&origAmt=2.00&saleAmount=2.00\r\n", result);
+            Approved(result);
+
+            Choose("Credit", "SaleAndVoid");
+            Assert.Equal(Reply(first, "transactionId"), Find<ListView>("listViewTrans").Items.Cast<ListViewItem>().Single().Text);
+        }
+
+        [Fact]
+        public void ReversalOfSaleAndForceReversalOfForce()
+        {
+            string sale = Sale("3.00");
+            string result = FollowUp("Reversal", 0);
+            Assert.Contains("transactionType=11&tenderType=2&origTransType=1&", result);
+            Assert.Contains("&origGateWayRef=" + Reply(sale, "gatewayReferenceNumber") + "&", result);
+            Approved(result);
+
+            Choose("Credit", "ForceApprovalCode");
+            string force = Send("Amount", "4.00", "ApprovalCode", "VOICE1");
+            result = FollowUp("ForceReversal", 0);
+            Assert.Contains("transactionType=11&tenderType=2&origTransType=4&origApprovalCode=VOICE1&", result);
+            Assert.Contains("&origGateWayRef=" + Reply(force, "gatewayReferenceNumber") + "&", result);
+            Approved(result);
+        }
+
+        [Fact]
+        public void ReturnSaleAndForceReturnSendTheTypedAmount()
+        {
+            string sale = Sale("10.00");
+            string result = FollowUp("ReturnSale", 0, "3.00");
+            Assert.Contains("transactionType=3&", result);
+            Assert.Contains("&origGateWayRef=" + Reply(sale, "gatewayReferenceNumber") + "&origAmt=10.00&saleAmount=3.00\r\n", result);
+            Assert.Equal("3.00", Reply(result, "authorizedAmount"));
+
+            Choose("Credit", "ForceApprovalCode");
+            Send("Amount", "8.00", "ApprovalCode", "VOICE2");
+            result = FollowUp("ForceReturn", 0, "8.00");
+            Assert.Contains("transactionType=3&tenderType=2&origTransType=4&", result);
+            Assert.Equal("8.00", Reply(result, "authorizedAmount"));
+            Assert.Equal(new[] { "Enter Return Amount:", "Enter Return Amount:" }, dialogs);
+        }
+
+        [Fact]
+        public void AuthForceIsKeptAndItsTipCanBeEdited()
+        {
+            Choose("Credit", "Auth");
+            string auth = Send("Amount", "10.00");
+            string force = FollowUp("AuthForce", 0);
+            Assert.Contains("transactionType=4&tenderType=2&origTransType=6&", force);
+            Assert.Equal(Reply(auth, "approvalCode"), Reply(force, "approvalCode"));
+            Assert.Equal("10.00", Reply(force, "authorizedAmount"));
+
+            string result = FollowUp("AuthEditTip", 0, "3.00");
+            Assert.Contains("&origGateWayRef=" + Reply(auth, "gatewayReferenceNumber") +
+                "&origAmt=10&modifier=6&tipAmount=3.00&saleAmount=10\r\n", result);
+            Assert.Equal("13.00", Reply(result, "authorizedAmount"));
+            Assert.Equal(new[] { "Enter Tip Amount:" }, dialogs);
+        }
+
+        [Fact]
+        public void AuthForceTipSendsTheTypedTip()
+        {
+            Choose("Credit", "Auth");
+            Send("Amount", "10.00");
+            string result = FollowUp("AuthForceTip", 0, "2.00");
+            Assert.Contains("&origAmt=10.00&tipAmount=2.00&saleAmount=10.00\r\n", result);
+            Assert.Equal("12.00", Reply(result, "authorizedAmount"));
+            Assert.Equal(new[] { "Enter Tip" }, dialogs);
+        }
+
+        [Fact]
+        public void FollowUpWithNothingKeptSendsNothing()
+        {
+            Choose("Credit", "SaleAndVoid");
+            Assert.Equal("", Send());
+            Assert.Equal(new[] { "Please perform Sale" }, dialogs);
         }
     }
 }
