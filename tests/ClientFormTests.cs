@@ -104,6 +104,20 @@ namespace SideBySideIntegrationTestApplication.Tests
             return Send();
         }
 
+        /// <summary>
+        /// Presses a button of the first panel, then Restart, and returns the result text.
+        /// </summary>
+        string Press(string button)
+        {
+            Find<Button>(button).PerformClick();
+            string result = Result;
+            Button next = Find<Button>("buttonNext");
+            Assert.Equal("Restart", next.Text);
+            next.PerformClick();
+            Assert.Equal(0, form.Controls.GetChildIndex(Find<Panel>("panelTransType")));
+            return result;
+        }
+
         static void Approved(string result)
         {
             Assert.Contains("Data Received: \r\nresponseCode=000&", result);
@@ -337,6 +351,36 @@ namespace SideBySideIntegrationTestApplication.Tests
             Choose("Credit", "SaleAndVoid");
             Assert.Equal("", Send());
             Assert.Equal(new[] { "Please perform Sale" }, dialogs);
+        }
+
+        [Fact]
+        public void BatchButtonsReportCloseAndListTheBatch()
+        {
+            string first = Sale("1.50");
+            string second = Sale("2.25");
+            string details = Press("buttonBatchDetails");
+            Assert.Contains("Data Sent: \r\nRalvolioProcessTransaction://?action=2&version=1.0\r\n", details);
+            Assert.Equal("2", Reply(details, "transactionCount"));
+            Assert.Equal("3.75", Reply(details, "totalAmount"));
+
+            string closed = Press("buttonCloseBatch");
+            Assert.Equal("1", Reply(closed, "batchNumber"));
+            Assert.Equal("2", Reply(closed, "transactionCount"));
+            details = Press("buttonBatchDetails");
+            Assert.Equal("2", Reply(details, "batchNumber"));
+            Assert.Equal("0", Reply(details, "transactionCount"));
+            Assert.Equal("0.00", Reply(details, "totalAmount"));
+
+            string history = Press("GetBatchHistory");
+            Assert.Contains(string.Join(Environment.NewLine, "batchNumber=1", "transactionCount=2", "totalAmount=3.75"), history);
+            string historyDetails = Press("GetBatchHistoryDetails");
+            foreach (string sale in new[] { first, second })
+                Assert.Contains(string.Join(Environment.NewLine, "transactionId=" + Reply(sale, "transactionId"),
+                    "transactionType=1", "authorizedAmount=" + Reply(sale, "authorizedAmount")), historyDetails);
+            Assert.Equal("SN-TEST-42", Reply(Press("buttonSerialNumber"), "serialNumber"));
+
+            Choose("Credit", "SaleAndVoid");
+            Assert.Equal(2, Find<ListView>("listViewTrans").Items.Count);
         }
     }
 }
