@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -323,9 +324,7 @@ namespace SideBySideIntegrationTestApplication
 
                     // Receive the response from the remote device.
                     byte[] bytes = new byte[1024];
-                    // Only one Receive call is made, into a 1024-byte buffer. A reply that arrives
-                    // in several segments is cut at whatever the first read returned.
-                    int bytesRec = sender.Receive(bytes);
+                    int bytesRec = receiveFrame(sender, ref bytes);
                     String dataReceived = getPayload(bytes, bytesRec);
                     if (dataReceived == null)
                         dataReceived = "";
@@ -351,6 +350,10 @@ namespace SideBySideIntegrationTestApplication
                 {
                     System.Console.WriteLine("Unexpected exception : {0}", e.ToString());
                     MessageBox.Show("Error in sending data:" + e.Message);
+                }
+                finally
+                {
+                    sender.Close();
                 }
             }
             catch (Exception e2)
@@ -447,10 +450,10 @@ namespace SideBySideIntegrationTestApplication
                         // The tip stored before this edit is taken off the authorised amount, and
                         // the new tip is sent separately. For example, 25.00 authorised with an
                         // existing 5.00 tip sends an amount of 20.00. existingTipAmount is read
-                        // before the dialog can overwrite TipAmount. Both values are parsed with
-                        // the current culture.
-                        double NewAmount = Double.Parse(trans.AuthorizedAmount) - Double.Parse(existingTipAmount);
-                        trans.AuthorizedAmount = NewAmount.ToString();
+                        // before the dialog can overwrite TipAmount. Both values are parsed and the
+                        // result written with a '.' separator, whatever the current culture.
+                        double NewAmount = Double.Parse(trans.AuthorizedAmount, CultureInfo.InvariantCulture) - Double.Parse(existingTipAmount, CultureInfo.InvariantCulture);
+                        trans.AuthorizedAmount = NewAmount.ToString(CultureInfo.InvariantCulture);
                         performTrans(trans);
                         transList.Remove(trans);
                         tranPerformed = true;
@@ -594,7 +597,7 @@ namespace SideBySideIntegrationTestApplication
 
 
                         // Receive the response from the remote device.
-                        int bytesRec = sender.Receive(bytes);
+                        int bytesRec = receiveFrame(sender, ref bytes);
                         String dataReceived = getPayload(bytes, bytesRec);
                         System.Console.WriteLine("Data received = {0}", dataReceived);
 
@@ -621,6 +624,10 @@ namespace SideBySideIntegrationTestApplication
                     {
                         System.Console.WriteLine("Unexpected exception : {0}", e.ToString());
                         MessageBox.Show("Error in sending data:" + e.Message);
+                    }
+                    finally
+                    {
+                        sender.Close();
                     }
 
                 }
@@ -904,7 +911,7 @@ namespace SideBySideIntegrationTestApplication
 
 
                     // Receive the response from the remote device.
-                    int bytesRec = sender.Receive(bytes);
+                    int bytesRec = receiveFrame(sender, ref bytes);
                     dataRec = getPayload(bytes, bytesRec);
                     System.Console.WriteLine("Data received = {0}", dataRec);
                     parseDataAndShowForm(dataRec);
@@ -931,6 +938,10 @@ namespace SideBySideIntegrationTestApplication
                     System.Console.WriteLine("Unexpected exception : {0}", e.ToString());
                     MessageBox.Show("Error in sending data:" + e.Message);
                 }
+                finally
+                {
+                    sender.Close();
+                }
 
             }
             catch (Exception e2)
@@ -938,6 +949,25 @@ namespace SideBySideIntegrationTestApplication
                 System.Console.WriteLine(e2.ToString());
                 MessageBox.Show("Error in sending data:" + e2.Message);
             }
+        }
+
+        /// <summary>
+        /// Reads until the ETX arrives or the service closes the connection. The buffer doubles
+        /// whenever it fills, so a reply longer than 1024 bytes or split across segments is kept
+        /// whole. Returns the number of bytes read.
+        /// </summary>
+        private int receiveFrame(Socket sender, ref byte[] bytes)
+        {
+            int bytesRec = 0;
+            int count;
+            do
+            {
+                if (bytesRec == bytes.Length)
+                    Array.Resize(ref bytes, bytes.Length * 2);
+                count = sender.Receive(bytes, bytesRec, bytes.Length - bytesRec, SocketFlags.None);
+                bytesRec += count;
+            } while (count > 0 && Array.IndexOf(bytes, etx, 0, bytesRec) < 0);
+            return bytesRec;
         }
 
         /// <summary>
@@ -982,7 +1012,7 @@ namespace SideBySideIntegrationTestApplication
         {
             // Any selected text is taken out before the key is applied, so typing over a selection
             // replaces it.
-            string txtAmt = textBox.SelectionLength > 0 ? textBox.Text.Replace(textBox.SelectedText, "") : textBox.Text;
+            string txtAmt = textBox.SelectionLength > 0 ? textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength) : textBox.Text;
 
             // At MaxLength only a backspace can change the text. Any other key leaves the text
             // unchanged.

@@ -58,6 +58,7 @@ namespace SideBySideIntegrationTestApplication
             // The text is written back whether the user pressed OK or Cancel. The caller must
             // check the returned DialogResult before trusting value.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
     }

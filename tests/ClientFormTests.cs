@@ -379,6 +379,13 @@ namespace SideBySideIntegrationTestApplication.Tests
                     "transactionType=1", "authorizedAmount=" + Reply(sale, "authorizedAmount")), historyDetails);
             Assert.Equal("SN-TEST-42", Reply(Press("buttonSerialNumber"), "serialNumber"));
 
+            // A history longer than one 1024-byte read still arrives whole.
+            for (int i = 0; i < 24; i++)
+                Press("buttonCloseBatch");
+            history = Press("GetBatchHistory");
+            Assert.Equal("25", Reply(history, "batchNumber"));
+            Assert.Contains(string.Join(Environment.NewLine, "batchNumber=1", "transactionCount=2", "totalAmount=3.75"), history);
+
             Choose("Credit", "SaleAndVoid");
             Assert.Equal(2, Find<ListView>("listViewTrans").Items.Count);
         }

@@ -17,8 +17,6 @@ namespace SideBySideIntegrationTestApplication.Stubs
     public class PaymentService
     {
         private const string preString = "RalvolioTransactionResult://?";
-        // ClientForm reads one reply into a 1024-byte buffer, STX and ETX included.
-        private const int MAX_PAYLOAD = 1024 - 2;
         private const string APPROVED = "000";
         private const string DECLINED = "005";
         private const string INVALID_REQUEST = "012";
@@ -258,16 +256,12 @@ namespace SideBySideIntegrationTestApplication.Stubs
         }
 
         /// <summary>
-        /// Appends as many groups as fit in one reply.
+        /// Appends every group to the reply, however long it gets.
         /// </summary>
         private static string Fill(string reply, IEnumerable<string> groups)
         {
             foreach (string group in groups)
-            {
-                if (reply.Length + 1 + group.Length > MAX_PAYLOAD)
-                    break;
                 reply += "&" + group;
-            }
             return reply;
         }
 
