@@ -1162,8 +1162,7 @@ namespace SideBySideIntegrationTestApplication
             {
                 if (radioButtonSaleAndVoid.Checked || radioButtonReversal.Checked || radioButtonReturnSale.Checked)
                 {
-                    // These literals match the sale, return and force type constants.
-                    if (trans.TransType.Equals("1") || trans.TransType.Equals("3") || trans.TransType.Equals("4"))
+                    if (trans.TransType.Equals(SALE_TRANSACTION_TYPE) || trans.TransType.Equals(RETURN_TRANSACTION_TYPE) || trans.TransType.Equals(FORCE_TRANSACTION_TYPE))
                     {
                         listViewTrans.Items.Add(
                             new ListViewItem(new[] 
@@ -1180,7 +1179,7 @@ namespace SideBySideIntegrationTestApplication
                 {
                     if(radioButtonForceReturn.Checked || radioButtonForceReversal.Checked)
                     {
-                        if(trans.TransType.Equals("4"))
+                        if(trans.TransType.Equals(FORCE_TRANSACTION_TYPE))
                             listViewTrans.Items.Add(
                             new ListViewItem(new[] 
                             { 
@@ -1193,7 +1192,7 @@ namespace SideBySideIntegrationTestApplication
                     }
                     else
                     {
-                        if (trans.TransType.Equals("6") && (radioButtonAuthForce.Checked ||
+                        if (trans.TransType.Equals(AUTH_TRANSACTION_TYPE) && (radioButtonAuthForce.Checked ||
                             radioButtonAuthForceTip.Checked))
                         {
                             listViewTrans.Items.Add(
@@ -1206,7 +1205,7 @@ namespace SideBySideIntegrationTestApplication
                                 trans.TransType 
                             }));
                         }
-                        if (trans.TransType.Equals("4") && radioButtonAuthEditTip.Checked)
+                        if (trans.TransType.Equals(FORCE_TRANSACTION_TYPE) && radioButtonAuthEditTip.Checked)
                         {
                             listViewTrans.Items.Add(
                                 new ListViewItem(new[] 
