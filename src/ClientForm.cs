@@ -1060,8 +1060,8 @@ namespace SideBySideIntegrationTestApplication
                 return;
             }
             TextBox textbox = (TextBox)sender;
-            // Read-only boxes keep their text, but the key is still swallowed because control
-            // returns before Handled is set only on this path.
+            // Read-only boxes are left to themselves: the key is not marked handled, and the box
+            // ignores it.
             if (textbox.ReadOnly)
             {
                 return;
